@@ -1,0 +1,7 @@
+using UnityEngine;
+using Pathfinding;
+
+/// <summary>
+/// Callback that receives scan progress as a Pathfinding.Progress value.
+/// </summary>
+public delegate void OnScanStatus (Pathfinding.Progress progress);
