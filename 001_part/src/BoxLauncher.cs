@@ -21,8 +21,7 @@ public class BoxLauncher : MonoBehaviour
 	
 	public virtual void Update ()
 	{	
-		// stop starts at 1 and nothing shown clears it, so the launch only happens if something
-		// else sets it to 0.
+		// stop starts at 1; OnTriggerEnter sets it to 0, so the box is pushed up once per entry.
 		if (stop == 0)
 		{
 			box.rigidbody.AddForce(Vector3.up*speed);
@@ -32,5 +31,6 @@ public class BoxLauncher : MonoBehaviour
 	
 	public virtual void OnTriggerEnter (Collider col)
 	{
+		stop = 0;
 	}
 }

@@ -39,9 +39,8 @@ public class SpawnNewZombies : MonoBehaviour
 		
 		if(ExtraZombies > 0)
 		{
-			// Range(1, 7) gives 1..6 but only 1..4 spawn, so about a third of queued zombies
-			// produce nothing while still being consumed below.
-			Ran1 = Random.Range(1, 7);
+			// Integer Range excludes the upper bound: 1..4 picks one of the four zombies.
+			Ran1 = Random.Range(1, 5);
 			// Integer Range excludes the upper bound: 1..3 picks one of the three spawners.
 			Ran2 = Random.Range(1, 4);
 			
@@ -105,7 +104,7 @@ public class SpawnNewZombies : MonoBehaviour
 					Instantiate(Zombie4, Spawner3.position, Spawner3.rotation);
 				}
 			}
-			// Consumed one per frame whether or not anything spawned.
+			// One queued zombie spawned per frame.
 			ExtraZombies--;
 		}
 	}
