@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using Pathfinding;
 using Pathfinding.Util;
 using UnityEngine;
@@ -72,11 +71,6 @@ public class GameTests
 	{
 		PlayerPrefs.path = prefs;
 		return string.Join(",", Enumerable.Range(1, 5).Select(i => PlayerPrefs.GetFloat("Score" + i + suffix, -1)));
-	}
-
-	static string Shown
-	{
-		get { return string.Join("\n", Engine.Drawn); }
 	}
 
 	[Fact]

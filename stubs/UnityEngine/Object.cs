@@ -145,11 +145,6 @@ namespace UnityEngine
 		{
 			get { return gameObject.transform; }
 		}
-
-		public Component GetComponent(Type type)
-		{
-			return gameObject.GetComponent(type);
-		}
 	}
 
 	public class MonoBehaviour : Component
@@ -167,7 +162,6 @@ namespace UnityEngine
 		public Vector3 localPosition
 		{
 			get { return position; }
-			set { position = value; }
 		}
 
 		public void Translate(float x, float y, float z)
