@@ -173,11 +173,10 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public float mass = 1;
 
 		public void AddForce(Vector3 force)
 		{
-			velocity = velocity + force * (1 / mass);
+			velocity = velocity + force;
 		}
 	}
 
