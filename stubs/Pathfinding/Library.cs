@@ -1,4 +1,4 @@
-// Stand-in for the pathfinding library's types that 002_Pathfinding names; following a path is
+// Stand-in for the pathfinding library's types that the scripts in src name; following a path is
 // the library's work and is not rebuilt.
 using UnityEngine;
 
