@@ -33,8 +33,7 @@ public class PlayerControl : MonoBehaviour
 			
 			// Each survived second is worth 2 points, truncated. Example: 12.7 s and bonus 25 give
 			// 25 + 25 = 50.
-			int temp = (int)(CurrentTime * 2);
-			script.score = temp + ExtraScore;
+			script.score = (int)(CurrentTime * 2) + ExtraScore;
 			
 			Application.LoadLevel(GoTo);
 		}

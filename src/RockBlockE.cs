@@ -22,7 +22,7 @@ public class RockBlockE : MonoBehaviour
 		if(Break <= 0)
 		{
 			// Spawns in place of the block before it is destroyed, so the dust takes its pose.
-			GameObject replace = Instantiate(dust, transform.position, transform.rotation) as GameObject;
+			Instantiate(dust, transform.position, transform.rotation);
 			Destroy(gameObject);
 		}
 	}

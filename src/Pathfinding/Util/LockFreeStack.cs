@@ -18,8 +18,7 @@ namespace Pathfinding.Util {
 		/** Returns all paths in this stack and clears it atomically */
 		public Path PopAll () {
 			// Null when empty; the chain runs newest first through next.
-			Path result = Interlocked.Exchange (ref head, null);
-			return result;
+			return Interlocked.Exchange (ref head, null);
 		}
 	}
 }
